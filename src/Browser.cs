@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ScanMailFb
+{
+    public partial class Browser : UserControl
+    {
+    }
+}
