@@ -24,7 +24,19 @@ namespace ScanMailFb.Tests
 
         public T Campo<T>(string nome) { return Ajuda.Campo<T>(Browser, nome); }
 
-        public void Dispose() { Form.Dispose(); }
+        // Abre o endereço no navegador e clica em Iniciar Varredura.
+        public void IniciaVarredura(string endereco)
+        {
+            Browser.navegador.browserNavegador.Navigate(endereco);
+            Campo<DevComponents.DotNetBar.ButtonItem>("btnIniciarScan").PerformClick();
+        }
+
+        // Fecha a janela e encerra os leitores que ela iniciou.
+        public void Dispose()
+        {
+            Form.Dispose();
+            SMParser.Util.mataTodosOsProcessos();
+        }
     }
 
     // Responde às caixas de mensagem que aparecerem, guardando o texto de cada uma.
