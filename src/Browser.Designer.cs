@@ -551,7 +551,9 @@ namespace ScanMailFb
 
         public void showEntrarEmContato()
         {
-            System.Diagnostics.Process.Start(this.rm.GetString("linkContato"));
+            // O Mono não abre endereços pelo Process.Start: no Unix o endereço vai para o xdg-open da área de trabalho.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", this.rm.GetString("linkContato"));
+            else System.Diagnostics.Process.Start(this.rm.GetString("linkContato"));
         }
 
         public void showSobre()
