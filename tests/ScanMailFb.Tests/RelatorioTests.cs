@@ -60,8 +60,12 @@ namespace ScanMailFb.Tests
         [Fact]
         public void SemLicencaExportarExcluirEOsEmailsFicamDesabilitados()
         {
-            using (Janela janela = new Janela())
+            // O nome e a chave salvos são conferidos na partida, e o servidor de licenças os recusa.
+            Ajuda.Limpa();
+            Ajuda.Executa("UPDATE config SET nomeUser = 'Ana', chave = 'ABCD-1234'");
+            using (Janela janela = new Janela(false))
             {
+                Assert.False(janela.Browser.TemVodka);
                 Relatorio relatorio = janela.Browser.relatorioControl;
                 Assert.False(relatorio.exportarEmailsDestaVarreduraToolStripMenuItem.Enabled || relatorio.excluirVarreduraToolStripMenuItem.Enabled || relatorio.dgvEmails.Enabled);
                 Assert.True(janela.Browser.navegador.registrarToolStripMenuItem.Available);
