@@ -54,9 +54,19 @@ namespace DevComponents.DotNetBar
     public class CheckBoxItem : BaseItem, IBindableComponent
     {
         private ControlBindingsCollection dataBindings;
-        public CheckBoxItem() { CheckOnClick = true; }
+        public CheckBoxItem()
+        {
+            CheckOnClick = true;
+            Image = new Bitmap(16, 16);
+        }
         public ControlBindingsCollection DataBindings { get { return dataBindings ?? (dataBindings = new ControlBindingsCollection(this)); } }
         public BindingContext BindingContext { get; set; } = new BindingContext();
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            ControlPaint.DrawCheckBox(e.Graphics, 4, (Height - 13) / 2, 13, 13, Checked ? ButtonState.Checked : ButtonState.Normal);
+        }
     }
 
     public class LabelItem : BaseItem
@@ -170,7 +180,7 @@ namespace DevComponents.DotNetBar
             SuperTabItem selecionada = SelectedTab;
             foreach (ToolStripItem item in Tabs)
             {
-                if (item is SuperTabItem) ((SuperTabItem)item).Checked = item == selecionada;
+                if (item is SuperTabItem) item.Font = new Font(item.Font, item == selecionada ? FontStyle.Bold : FontStyle.Regular);
             }
             foreach (Control controle in Controls)
             {
