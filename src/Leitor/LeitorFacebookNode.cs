@@ -18,7 +18,6 @@ namespace Leitor
             SMDatabase.BancoDados db = new SMDatabase.BancoDados(SMParser.Util.GetCaminhoBanco());
             try
             {
-                this.Name = idVarredura;
                 this.Text = Convert.ToString(db.executaEscalar("SELECT titulo FROM varreduras WHERE id = @p0", idVarredura));
                 string args = string.Join("|", tipo, idVarredura, url, pageId, ScanMailFb.Properties.Settings.Default.VisitarTodosQueAparecerem);
                 db.executa("INSERT INTO processos_na_fila(site, novoProcesso, titulo, args) VALUES('facebook', 1, @p0, @p1)", this.Text, args);
