@@ -2,7 +2,7 @@
  * Stand-in for Skybound.Gecko, a browser engine that is not available here. GeckoWebBrowser keeps
  * the address it was sent to and its history, and shows the address in a box where typing an
  * address and pressing Enter navigates; nothing is rendered. GeckoPreferences.User keeps the
- * preferences that are set, and Xpcom.Initialize only records the engine's folder.
+ * preferences that are set; Xpcom.Initialize, with no engine to load, does nothing.
  */
 using System;
 using System.Collections.Generic;
@@ -12,11 +12,8 @@ namespace Skybound.Gecko
 {
     public static class Xpcom
     {
-        public static string Caminho { get; private set; }
-
         public static void Initialize(string caminho)
         {
-            Caminho = caminho;
         }
     }
 
