@@ -60,7 +60,9 @@ namespace ScanMailFb
 		//Chama o website
 		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			Process.Start("http://www.exemplo.example");
+			// O Mono não abre endereços pelo Process.Start: no Unix o endereço vai para o xdg-open da área de trabalho.
+			if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "http://www.exemplo.example");
+			else Process.Start("http://www.exemplo.example");
 		}
 		#endregion
 		//Quando a tecla ESC for pressionada o formulário é fechado

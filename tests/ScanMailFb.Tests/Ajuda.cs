@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -98,6 +100,21 @@ namespace ScanMailFb.Tests
                 acao(form);
             };
             timer.Start();
+        }
+
+        // Faz a ação com um xdg-open que anota o endereço que recebeu e devolve esse endereço.
+        public static string EnderecoAberto(Action acao)
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), "ScanMailFb.Tests", "bin");
+            string aberto = Path.Combine(pasta, "aberto.txt");
+            Directory.CreateDirectory(pasta);
+            File.Delete(aberto);
+            File.WriteAllText(Path.Combine(pasta, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + aberto + ".tmp && mv " + aberto + ".tmp " + aberto + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(pasta, "xdg-open")).WaitForExit();
+            if (!Environment.GetEnvironmentVariable("PATH").StartsWith(pasta + ":"))
+                Environment.SetEnvironmentVariable("PATH", pasta + ":" + Environment.GetEnvironmentVariable("PATH"));
+            acao();
+            return Espera(() => File.Exists(aberto)) ? File.ReadAllText(aberto).Trim() : null;
         }
 
         public static SMDatabase.BancoDados Banco()

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -106,15 +105,19 @@ namespace ScanMailFb.Tests
             using (Janela janela = new Janela())
             {
                 string[] mostrado = null;
+                string site = null;
                 Ajuda.AoAbrir<Sobre>(s =>
                 {
                     mostrado = new[] { "LabelProductName", "LabelVersion", "LabelCopyright", "lblEmail" }.Select(c => Ajuda.Campo<Control>(s, c).Text)
                         .Concat(new[] { Ajuda.Campo<GeckoWebBrowser>(s, "gecko").Url.LocalPath, s.Text }).ToArray();
+                    LinkLabel link = Ajuda.Campo<LinkLabel>(s, "linkLabel1");
+                    site = Ajuda.EnderecoAberto(() => Ajuda.Chama(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0])));
                     Ajuda.Chama(s, "OnKeyPress", new KeyPressEventArgs((char)27));
                 });
                 janela.Campo<ButtonItem>("btnSobre").PerformClick();
                 Assert.Equal(new[] { "Scan Mail Fb", "Versão: 1.0.0", "Copyright © Scan Mail Fb", "contato@exemplo.example",
                     Path.Combine(Application.StartupPath, "termos.html"), "Sobre o Scan Mail Fb" }, mostrado);
+                Assert.Equal("http://www.exemplo.example", site);
 
                 Ajuda.AoAbrir<Sobre>(s => clica(s, "btnOk"));
                 janela.Campo<ButtonItem>("btnSobre").PerformClick();
@@ -132,22 +135,13 @@ namespace ScanMailFb.Tests
         [Fact]
         public void AjudaAbreOMenuEContatoAbreOEnderecoDeContato()
         {
-            // Um xdg-open que anota o endereço que recebeu.
-            string pasta = Path.Combine(Path.GetTempPath(), "ScanMailFb.Tests", "bin");
-            string aberto = Path.Combine(pasta, "aberto.txt");
-            Directory.CreateDirectory(pasta);
-            File.WriteAllText(Path.Combine(pasta, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + aberto + "\n");
-            Process.Start("chmod", "+x " + Path.Combine(pasta, "xdg-open")).WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", pasta + ":" + Environment.GetEnvironmentVariable("PATH"));
             using (Janela janela = new Janela())
             {
                 ButtonItem ajuda = janela.Campo<ButtonItem>("btnAjuda");
                 ajuda.PerformClick();
                 Assert.True(ajuda.Expanded);
                 ajuda.Expanded = false;
-                janela.Campo<ButtonItem>("btnContato").PerformClick();
-                Assert.True(Ajuda.Espera(() => File.Exists(aberto), 5000));
-                Assert.Equal("http://www.exemplo.example/contato", File.ReadAllText(aberto).Trim());
+                Assert.Equal("http://www.exemplo.example/contato", Ajuda.EnderecoAberto(() => janela.Campo<ButtonItem>("btnContato").PerformClick()));
             }
         }
 
