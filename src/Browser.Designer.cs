@@ -107,7 +107,7 @@ namespace ScanMailFb
         {
             this.Cursor = Cursors.WaitCursor;
             string finalUrl = string.Empty;
-            if(!url.StartsWith("http://www.facebook.com"))
+            if(!url.StartsWith("http://www.facebook.com") && !url.StartsWith("https://www.facebook.com"))
             {
                 
                 finalUrl = "http://www.facebook.com" +url;
@@ -144,7 +144,7 @@ namespace ScanMailFb
                 try
                 {
                     Leitor.TipoWorkLeitor tipo = Leitor.TipoWorkLeitor.AMIGOS;
-                    bool isShare = finalUrl.StartsWith("http://www.facebook.com/shares/view?");
+                    bool isShare = finalUrl.StartsWith("http://www.facebook.com/shares/view?") || finalUrl.StartsWith("https://www.facebook.com/shares/view?");
                     this.Cursor = Cursors.WaitCursor;
                     if(isShare)
                     {

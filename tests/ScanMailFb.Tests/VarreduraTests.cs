@@ -27,6 +27,11 @@ namespace ScanMailFb.Tests
                 Assert.Equal("João da Silva", navegador.treeProcessos.Nodes[0].Text);
                 Assert.Same(navegador.treeProcessos.Nodes[0], navegador.treeProcessos.SelectedNode);
                 Assert.True(navegador.barTarefas.AutoHideVisible);
+
+                // O endereço seguro (https) do perfil também serve.
+                Ajuda.Limpa();
+                using (new Mensagens()) janela.IniciaVarredura("https://www.facebook.com/joao.silva");
+                Assert.Equal("1|João da Silva|http://www.facebook.com/profile.php?id=100001", varredura());
             }
         }
 
@@ -57,6 +62,10 @@ namespace ScanMailFb.Tests
                 Assert.Equal("11|Maria Souza/Compartilhamentos|http://www.facebook.com/profile.php?id=100002", varredura());
                 Assert.Equal("Maria Souza/Compartilhamentos|SHARES|" + id + "|http://www.facebook.com/shares/view?id=100002|100002|True", fila());
                 Assert.True(janela.Browser.navegador.barTarefas.AutoHideVisible);
+
+                Ajuda.Limpa();
+                using (new Mensagens()) janela.IniciaVarredura("https://www.facebook.com/shares/view?id=100002");
+                Assert.StartsWith("11|Maria Souza/Compartilhamentos|", varredura());
             }
         }
 
