@@ -206,13 +206,16 @@ namespace ScanMailFb
       
             System.Diagnostics.Process processo;
             args = "0?0?" + System.Convert.ToString(scPanel.Size.Width) + "?" + System.Convert.ToString(scPanel.Size.Height) + "?" + System.Convert.ToString(scPanel.Handle) + "@" + args;
-            processo = iniciaProcesso(args);
+            lock (lockFecharLeitoresTab)
+            {
+                processo = iniciaProcesso(args);
 
-            if(isFocusTabTarefas) selecionaTabIndex(this.superTabControlFacebook, 1);
+                if(isFocusTabTarefas) selecionaTabIndex(this.superTabControlFacebook, 1);
 
-            db.executa("INSERT INTO processos_na_fila(args, parentHandle, idProcesso_fonte) VALUES('" + args.Replace("'", "''") + "', " + System.Convert.ToString(scPanel.Handle) + ", " + System.Convert.ToString(processo.Id) + ")");
+                db.executa("INSERT INTO processos_na_fila(args, parentHandle, idProcesso_fonte) VALUES('" + args.Replace("'", "''") + "', " + System.Convert.ToString(scPanel.Handle) + ", " + System.Convert.ToString(processo.Id) + ")");
             
-            dicProcessosTabs.Add(processo, tab);
+                dicProcessosTabs.Add(processo, tab);
+            }
             this.dockProcessos();
             
             return processo;
@@ -240,9 +243,13 @@ namespace ScanMailFb
             try
             {
                 System.Diagnostics.Process processo = (System.Diagnostics.Process)sender;
-                DevComponents.DotNetBar.SuperTabItem tab = dicProcessosTabs[processo];
+                DevComponents.DotNetBar.SuperTabItem tab;
+                lock (lockFecharLeitoresTab)
+                {
+                    tab = dicProcessosTabs[processo];
+                }
                 string parentHandle = System.Convert.ToString(novodb.executaEscalar("SELECT TOP(1) parentHandle FROM processos_na_fila WHERE idProcesso_fonte = '" + System.Convert.ToString(processo.Id) + "'"));
-                db.executa("DELETE FROM processos_na_fila WHERE idProcesso_fonte = '" + System.Convert.ToString(processo.Id) + "'");
+                novodb.executa("DELETE FROM processos_na_fila WHERE idProcesso_fonte = '" + System.Convert.ToString(processo.Id) + "'");
 
                 string args = string.Empty;
                 string titulo = string.Empty;
@@ -256,9 +263,12 @@ namespace ScanMailFb
                 }
                 if (args.Length > 0)
                 {
-                    System.Diagnostics.Process newProcesso = this.iniciaProcesso(args);
-                    novodb.executa("UPDATE processos_na_fila SET idProcesso_fonte = " + System.Convert.ToString(newProcesso.Id) + " WHERE parentHandle = " + parentHandle);
-                    dicProcessosTabs.Add(newProcesso, tab);
+                    lock (lockFecharLeitoresTab)
+                    {
+                        System.Diagnostics.Process newProcesso = this.iniciaProcesso(args);
+                        novodb.executa("UPDATE processos_na_fila SET idProcesso_fonte = " + System.Convert.ToString(newProcesso.Id) + " WHERE parentHandle = " + parentHandle);
+                        dicProcessosTabs.Add(newProcesso, tab);
+                    }
                 }
                 else
                 {
@@ -352,9 +362,12 @@ namespace ScanMailFb
         private void btnFecharTodos_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            foreach (var dic in dicProcessosTabs)
+            lock (lockFecharLeitoresTab)
             {
-                this.mataProcesso(dic.Key.Id);
+                foreach (var dic in dicProcessosTabs)
+                {
+                    this.mataProcesso(dic.Key.Id);
+                }
             }
             this.Cursor = Cursors.Default;
         }
@@ -504,17 +517,20 @@ namespace ScanMailFb
         private void superTabControlLeitores_TabItemClose(object sender, DevComponents.DotNetBar.SuperTabStripTabItemCloseEventArgs e)
         {
             DevComponents.DotNetBar.SuperTabItem tabItem = (DevComponents.DotNetBar.SuperTabItem)e.Tab;
-            if(dicProcessosTabs.ContainsValue(tabItem))
+            lock (lockFecharLeitoresTab)
             {
-                foreach(var dicItem in dicProcessosTabs)
+                if(dicProcessosTabs.ContainsValue(tabItem))
                 {
-                    if(dicItem.Value.Equals(tabItem))
+                    foreach(var dicItem in dicProcessosTabs)
                     {
-                        System.Threading.Thread newThread = new System.Threading.Thread(mataProcesso);
-                        newThread.CurrentUICulture = SMParser.Util.ci;
-                        newThread.Start(dicItem.Key.Id);
-                        dockProcessos();
-                        break;
+                        if(dicItem.Value.Equals(tabItem))
+                        {
+                            System.Threading.Thread newThread = new System.Threading.Thread(mataProcesso);
+                            newThread.CurrentUICulture = SMParser.Util.ci;
+                            newThread.Start(dicItem.Key.Id);
+                            dockProcessos();
+                            break;
+                        }
                     }
                 }
             }
@@ -524,7 +540,16 @@ namespace ScanMailFb
         {
             string idProcesso = System.Convert.ToString(id);
             System.IO.Pipes.NamedPipeClientStream pipe = new System.IO.Pipes.NamedPipeClientStream(idProcesso);
-            pipe.Connect();
+            try
+            {
+                pipe.Connect(5000);
+            }
+            catch (TimeoutException)
+            {
+                // o leitor ainda não abriu o pipe ou já saiu
+                pipe.Close();
+                return;
+            }
 
             using (System.IO.StreamWriter sw = new System.IO.StreamWriter(pipe))
             {

@@ -79,6 +79,29 @@ namespace ScanMailFb.Tests
         }
 
         [Fact]
+        public void FecharTodosEncerraOsLeitoresEnquantoOsQueSaemIniciamOQueEspera()
+        {
+            using (Janela janela = new Janela())
+            {
+                Dictionary<Process, SuperTabItem> processos = janela.Campo<Dictionary<Process, SuperTabItem>>("dicProcessosTabs");
+                enfileira("Leitor A", "AMIGOS|1");
+                Assert.True(Ajuda.Espera(() => processos.Count == 1, 5000));
+                Process primeiro = processos.Keys.Single();
+                SuperTabItem aba = processos[primeiro];
+                Ajuda.Executa("INSERT INTO processos_na_fila(titulo, args, parentHandle) VALUES('Leitor C', 'AMIGOS|3', @p0)", aba.AttachedControl.Handle.ToInt64());
+                enfileira("Leitor B", "AMIGOS|2");
+                Assert.True(Ajuda.Espera(() => processos.Count == 2, 5000));
+                Process segundo = processos.Keys.Last();
+
+                // O segundo leitor ainda abre o pipe quando o primeiro já saiu e o que esperava na aba dele entra.
+                Ajuda.Chama(janela.Browser, "btnFecharTodos_Click", null, EventArgs.Empty);
+                Assert.True(Ajuda.Espera(() => primeiro.HasExited && segundo.HasExited && processos.Count == 1, 5000));
+                Assert.Same(aba, processos.Values.Single());
+                Assert.Same(aba, janela.Campo<SuperTabControl>("superTabControlLeitores").Tabs.Cast<ToolStripItem>().Single());
+            }
+        }
+
+        [Fact]
         public void OsLeitoresDeUmaExecucaoAnteriorSaoEncerradosNaPartida()
         {
             Ajuda.Limpa();
