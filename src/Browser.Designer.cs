@@ -46,7 +46,7 @@ namespace ScanMailFb
         private DevComponents.DotNetBar.PanelEx panelProcessosBacGround;
         private DevComponents.DotNetBar.ElementStyle elementStyle8;
         private System.Windows.Forms.Timer timerWatchDog;
-        private System.Windows.Forms.Timer timerMensagesn;
+        private System.Windows.Forms.Timer timerMensagens;
         private System.Windows.Forms.Panel panelNavegador;
         public DevComponents.DotNetBar.CheckBoxItem chkVisitarTodosLinksQueaparecerem;
         public Relatorio relatorioControl;
@@ -107,7 +107,7 @@ namespace ScanMailFb
             this.node2 = new DevComponents.AdvTree.Node();
             this.node4 = new DevComponents.AdvTree.Node();
             this.timerWatchDog = new System.Windows.Forms.Timer(this.components);
-            this.timerMensagesn = new System.Windows.Forms.Timer(this.components);
+            this.timerMensagens = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.toolBarBrowser)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.superTabControlFacebook)).BeginInit();
             this.superTabControlFacebook.SuspendLayout();
@@ -584,11 +584,11 @@ namespace ScanMailFb
             this.timerWatchDog.Interval = 3000;
             this.timerWatchDog.Tick += new System.EventHandler(this.timerWatchDog_Tick);
             // 
-            // timerMensagesn
+            // timerMensagens
             // 
-            this.timerMensagesn.Enabled = true;
-            this.timerMensagesn.Interval = 3000;
-            this.timerMensagesn.Tick += new System.EventHandler(this.timerMensagesn_Tick);
+            this.timerMensagens.Enabled = true;
+            this.timerMensagens.Interval = 3000;
+            this.timerMensagens.Tick += new System.EventHandler(this.timerMensagens_Tick);
             // 
             // Browser
             // 

@@ -93,7 +93,7 @@ namespace ScanMailFb
         private void btnIniciarScan_Click(object sender, EventArgs e)
         {
             this.navegador.linkClicado = this.navegador.browserNavegador.Url.AbsoluteUri;
-            if(this.tentaInciarScan(this.navegador.linkClicado))
+            if(this.tentaIniciarScan(this.navegador.linkClicado))
             {
                 this.navegador.barTarefas.AutoHideVisible = true;
             }
@@ -103,7 +103,7 @@ namespace ScanMailFb
             }
         }
 
-        public bool tentaInciarScan(string url)
+        public bool tentaIniciarScan(string url)
         {
             this.Cursor = Cursors.WaitCursor;
             string finalUrl = string.Empty;
@@ -587,7 +587,7 @@ namespace ScanMailFb
             sobre.ShowDialog();
         }
 
-        private void timerMensagesn_Tick(object sender, EventArgs e)
+        private void timerMensagens_Tick(object sender, EventArgs e)
         {
             if(dbTimerMensagens == null)
             {
