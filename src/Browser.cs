@@ -608,7 +608,7 @@ namespace ScanMailFb
 
             if (idMsgNaoLida.Length > 0)
             {
-                this.db.executa("UPDATE mensagem SET lido = 1 WHERE id = " + Convert.ToString(idMsgNaoLida));
+                this.db.executa("UPDATE mensagem SET lido = 1 WHERE id = " + idMsgNaoLida);
 
                 TimeSpan tempoEntreUltimaMsgNova = DateTime.Now.Subtract(this.momentoUltimaMensagem);
                

@@ -16,8 +16,7 @@ namespace ScanMailFb
             // unchanged.
             if (button != eTaskDialogButton.Ok) button |= eTaskDialogButton.Cancel;
             var dialogo = new TaskDialogInfo("Scan Mail Fb", bandeira, titulo, texto, button);
-            var resposta = TaskDialog.Show(dialogo);
-            return resposta;
+            return TaskDialog.Show(dialogo);
         }
     }
    

@@ -68,7 +68,7 @@ namespace ScanMailFb
 		//Quando a tecla ESC for pressionada o formulário é fechado
 		private void Sobre_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (e.KeyChar == Convert.ToChar(27)) {
+			if (e.KeyChar == (char)Keys.Escape) {
 				this.Close();
 			}
 		}
